@@ -32,7 +32,11 @@ namespace HelpThePrincessToBeRich
             punkty = new Punkty();
 
             InitializeComponent();
-            
+
+            // The lists are filled once, in the constructor, from the static tables on Punkty.
+            // Both loops read indices 0 to 9, so each table must hold at least 10 entries.
+            WypiszNazwyGraczy();
+            WypiszPunkty();
 
             // Respond whenever the layout has been updated.
             LayoutUpdated += MainPage_LayoutUpdated;
