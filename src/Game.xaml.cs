@@ -167,8 +167,7 @@ namespace HelpThePrincessToBeRich
                     if (MainPage.lic.IsTrial())
                     {
                         // Trial users get 10 free games. The remaining count is clamped at 0,
-                        // because ileRazyGrane can exceed 10 when the counter advances several
-                        // times per fall.
+                        // because ileRazyGrane reaches 11 when the last free game ends.
                         int liczbaWolnychGier = 10 - Punkty.ileRazyGrane;
                         if (liczbaWolnychGier < 0)
                         {
@@ -448,8 +447,8 @@ namespace HelpThePrincessToBeRich
                 pozycjaTla.Y -= 10;
             }
             // This block runs every frame until koniecOdtworzone is set, which needs the princess
-            // at Y >= 700. So ileRazyGrane is incremented, and the trial file written, on each of
-            // those frames, not just once.
+            // at Y >= 700. ileRazyGrane is incremented, and the trial file written, in that frame
+            // only, so each game counts once.
             if (pozycjaTla.Y <= 0 && koniecOdtworzone==false)
             {
                 pozycjaTla.Y = 0;
@@ -460,7 +459,6 @@ namespace HelpThePrincessToBeRich
                         koniec.Play();
                     }
                     koniecOdtworzone = true;
-                }
 
                 // ileRazyGrane is static on Punkty, so its count lasts beyond this page instance.
                 Punkty.ileRazyGrane += 1;
@@ -469,6 +467,7 @@ namespace HelpThePrincessToBeRich
                 if(MainPage.lic.IsTrial()){
                 Punkty.StworzPlikIloscGier();
                 zapisIloscGier.zapisDanychIloscGier();
+                }
                 }
             }
             // Rewards are cleared every frame during the fall, so nothing can be caught or drawn
