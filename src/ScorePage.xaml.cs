@@ -87,8 +87,9 @@ namespace HelpThePrincessToBeRich
 
             tlo = content.Load<Texture2D>("tlo");
 
-            // The table is written to the file before it is read back, so the file must already
-            // exist; otherwise OpenFile with FileMode.Open throws.
+            // The file is created if missing, as on a new install, since zapisDanych opens it with
+            // FileMode.Open; the table is written to it before it is read back.
+            Punkty.StworzPlik();
             punkty.zapisDanych();
             // Reads the first line of the file into the serialized string, which odczytajStringa
             // then splits into the static arrays.
