@@ -25,6 +25,7 @@ namespace HelpThePrincessToBeRich.Tests
             Punkty.tabName = new string[10];
             Punkty.tabPunkty = new int[10];
             Punkty.ileRazyGrane = 0;
+            Punkty.strIleRazyGrane = null;
             FunkcjePomocnicze.rn = new Random(1);
             FunkcjePomocnicze.soundOnOff = true;
             PhoneDevice.Start(typeof(App).Assembly);
