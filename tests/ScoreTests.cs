@@ -27,8 +27,7 @@ namespace HelpThePrincessToBeRich.Tests
             ZagrajIZapisz(50, "Bob");
             Assert.Equal("ScorePage", Strona());
 
-            Punkty.tabName = new string[10];
-            Punkty.tabPunkty = new int[10];
+            NowaTabela();
             PhoneDevice.Start(typeof(App).Assembly);
             PhoneDevice.Click("btnScore");
             var ekran = PhoneDevice.Show();
@@ -40,11 +39,9 @@ namespace HelpThePrincessToBeRich.Tests
         }
 
         [Fact]
-        public void DodajPunktyWstawiaWynikNaJegoMiejsceARemisNieWypychaStarszego()
+        public void DodajPunktyWstawiaWynikNaJegoMiejsceARemisStajeZaStarszym()
         {
-            Punkty.tabName = new string[10];
-            Punkty.tabPunkty = new int[10];
-            var punkty = new Punkty();
+            var punkty = NowaTabela();
             punkty.DodajPunkty(50, "A");
             punkty.DodajPunkty(30, "B");
             punkty.DodajPunkty(40, "C");
@@ -63,16 +60,13 @@ namespace HelpThePrincessToBeRich.Tests
         [Fact]
         public void TabelaZapisanaJakoTekstWracaZTekstu()
         {
-            Punkty.tabName = new string[10];
-            Punkty.tabPunkty = new int[10];
-            var punkty = new Punkty();
+            var punkty = NowaTabela();
             punkty.DodajPunkty(50, "Ann");
             punkty.DodajPunkty(25, "Bob");
             punkty.utworzStringa();
             Assert.Equal("Ann,50,Bob,25," + string.Concat(System.Linq.Enumerable.Repeat(",0,", 8)), punkty.obiekDoZapisu);
 
-            Punkty.tabName = new string[10];
-            Punkty.tabPunkty = new int[10];
+            NowaTabela();
             punkty.odczytajStringa();
             Assert.Equal(new[] { "Ann", "Bob", "" }, Punkty.tabName[..3]);
             Assert.Equal(new[] { 50, 25, 0 }, Punkty.tabPunkty[..3]);

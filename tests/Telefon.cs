@@ -22,13 +22,20 @@ namespace HelpThePrincessToBeRich.Tests
         protected static void Uruchom()
         {
             UsunPliki();
-            Punkty.tabName = new string[10];
-            Punkty.tabPunkty = new int[10];
+            NowaTabela();
             Punkty.ileRazyGrane = 0;
             Punkty.strIleRazyGrane = null;
             FunkcjePomocnicze.rn = new Random(1);
             FunkcjePomocnicze.soundOnOff = true;
             PhoneDevice.Start(typeof(App).Assembly);
+        }
+
+        // An empty top-ten table, as a new process of the app starts with.
+        internal static Punkty NowaTabela()
+        {
+            Punkty.tabName = new string[10];
+            Punkty.tabPunkty = new int[10];
+            return new Punkty();
         }
 
         protected static void UsunPliki()
