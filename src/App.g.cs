@@ -149,13 +149,13 @@ namespace HelpThePrincessToBeRich {
 
         #endregion
 
-        // Returns the first lifetime object assignable to the requested type.
+        // Returns the first lifetime object assignable to the requested type, or null where none is.
         public object GetService(Type serviceType) {
             foreach (var service in ApplicationLifetimeObjects) {
                 if (serviceType.IsAssignableFrom(service.GetType()))
                     return service;
             }
-            throw new InvalidOperationException("No object in the ApplicationLifetimeObjects is assignable to " + serviceType);
+            return null;
         }
         
         /// <summary>

@@ -123,6 +123,7 @@ namespace HelpThePrincessToBeRich
         {
             // Stop the timer and leave sharing mode.
             timer.Stop();
+            spriteBatch.Dispose();
 
             SharedGraphicsDeviceManager.Current.GraphicsDevice.SetSharingMode(false);
 
@@ -131,6 +132,7 @@ namespace HelpThePrincessToBeRich
 
         private void MainPage_BackKeyPress(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            e.Cancel = true;
             NavigationService.Navigate(new Uri("/MainPage.xaml", UriKind.Relative));
         }
 

@@ -119,6 +119,7 @@ namespace HelpThePrincessToBeRich
         protected override void OnNavigatedFrom(System.Windows.Navigation.NavigationEventArgs e)
         {
             timer.Stop();
+            spriteBatch.Dispose();
 
             // This to keep the graphics device from resetting when we navigate away from this page
             SharedGraphicsDeviceManager.Current.GraphicsDevice.SetSharingMode(false);

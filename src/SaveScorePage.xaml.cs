@@ -95,6 +95,7 @@ namespace HelpThePrincessToBeRich
         protected override void OnNavigatedFrom(NavigationEventArgs e)
         {
             timer.Stop();
+            spriteBatch.Dispose();
             SharedGraphicsDeviceManager.Current.GraphicsDevice.SetSharingMode(false);
 
             base.OnNavigatedFrom(e);
@@ -102,14 +103,16 @@ namespace HelpThePrincessToBeRich
 
         private void MainPage_BackKeyPress(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            e.Cancel = true;
             NavigationService.Navigate(new Uri("/MainPage.xaml", UriKind.RelativeOrAbsolute));
         }
 
         // Allows the page to run its update logic.
         private void OnUpdate(object sender, GameTimerEventArgs e)
         {
-            // Runs on every update tick, so the back-key handler is subscribed repeatedly and
-            // fires once per subscription.
+            // Removing the handler before adding it again keeps exactly one subscription, even
+            // though this runs every frame.
+            BackKeyPress -= new EventHandler<System.ComponentModel.CancelEventArgs>(MainPage_BackKeyPress);
             BackKeyPress += new EventHandler<System.ComponentModel.CancelEventArgs>(MainPage_BackKeyPress);
 
             UpdateSprite(e);
@@ -147,7 +150,7 @@ namespace HelpThePrincessToBeRich
         /// </summary>
         private void button1_Click(object sender, RoutedEventArgs e)
         {
-            // The entered name is stored as typed; a comma in it corrupts the saved format.
+            // The entered name is stored as typed; utworzStringa escapes a comma in it for the file.
             punkty.DodajPunkty(points, textBox1.Text);
 
             Punkty.StworzPlik();

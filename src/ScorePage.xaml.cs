@@ -117,6 +117,7 @@ namespace HelpThePrincessToBeRich
         protected override void OnNavigatedFrom(NavigationEventArgs e)
         {
             timer.Stop();
+            spriteBatch.Dispose();
             SharedGraphicsDeviceManager.Current.GraphicsDevice.SetSharingMode(false);
 
             base.OnNavigatedFrom(e);
@@ -124,14 +125,16 @@ namespace HelpThePrincessToBeRich
 
         private void MainPage_BackKeyPress(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            e.Cancel = true;
             NavigationService.Navigate(new Uri("/MainPage.xaml", UriKind.RelativeOrAbsolute));
         }
 
         // Allows the page to run its update logic.
         private void OnUpdate(object sender, GameTimerEventArgs e)
         {
-            // This runs on every update tick, so the handler is added again about 30 times a
-            // second and a back press invokes it once per accumulated subscription.
+            // Removing the handler before adding it again keeps exactly one subscription, even
+            // though this runs every frame.
+            BackKeyPress -= new EventHandler<System.ComponentModel.CancelEventArgs>(MainPage_BackKeyPress);
             BackKeyPress+=new EventHandler<System.ComponentModel.CancelEventArgs>(MainPage_BackKeyPress);
 
             UpdateSprite(e);

@@ -98,6 +98,7 @@ namespace HelpThePrincessToBeRich
         protected override void OnNavigatedFrom(NavigationEventArgs e)
         {
             timer.Stop();
+            spriteBatch.Dispose();
             SharedGraphicsDeviceManager.Current.GraphicsDevice.SetSharingMode(false);
 
             base.OnNavigatedFrom(e);
@@ -105,13 +106,16 @@ namespace HelpThePrincessToBeRich
 
         private void MainPage_BackKeyPress(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            e.Cancel = true;
             NavigationService.Navigate(new Uri("/MainPage.xaml", UriKind.RelativeOrAbsolute));
         }
 
         // Allows the page to run its update logic.
         private void OnUpdate(object sender, GameTimerEventArgs e)
         {
-            // Added on every update tick, so subscriptions accumulate while the page stays open.
+            // Removing the handler before adding it again keeps exactly one subscription, even
+            // though this runs every frame.
+            BackKeyPress -= new EventHandler<System.ComponentModel.CancelEventArgs>(MainPage_BackKeyPress);
             BackKeyPress+=new EventHandler<System.ComponentModel.CancelEventArgs>(MainPage_BackKeyPress);
 
             UpdateSprite(e);

@@ -89,6 +89,7 @@ namespace HelpThePrincessToBeRich
             // The timer stops before sharing is turned off, so no Draw runs on a device that is no
             // longer shared.
             timer.Stop();
+            spriteBatch.Dispose();
 
             // This to keep the graphics device from resetting when we navigate away from this page
             SharedGraphicsDeviceManager.Current.GraphicsDevice.SetSharingMode(false);
@@ -102,6 +103,7 @@ namespace HelpThePrincessToBeRich
         {
             // This navigates forward to the menu instead of going back, so the trial page is not
             // left to the back stack.
+            e.Cancel = true;
             this.NavigationService.Navigate(new Uri("/MainPage.xaml", UriKind.Relative));
         }
 

@@ -24,18 +24,25 @@ namespace HelpThePrincessToBeRich.Tests
             Uruchom();
             ZagrajIZapisz(25, "Ann");
             PhoneDevice.Click("button1");
-            ZagrajIZapisz(50, "Bob");
+            ZagrajIZapisz(50, "Bob, Jr.");
             Assert.Equal("ScorePage", Strona());
 
             NowaTabela();
             PhoneDevice.Start(typeof(App).Assembly);
             PhoneDevice.Click("btnScore");
             var ekran = PhoneDevice.Show();
-            Assert.Contains("text txtPierwsze: Bob", ekran);
+            Assert.Contains("text txtPierwsze: Bob, Jr.", ekran);
             Assert.Contains("text txtPierwszePunkty: 50 Pts.", ekran);
             Assert.Contains("text txtDrugie: Ann", ekran);
             Assert.Contains("text txtDrugiePunkty: 25 Pts.", ekran);
-            Assert.Contains("text txtName: 1. Bob\\n2. Ann\\n3. \\n4. \\n5. \\n6. \\n7. \\n8. \\n9. \\n10. \\n", ekran);
+            Assert.Contains("text txtName: 1. Bob, Jr.\\n2. Ann\\n3. \\n4. \\n5. \\n6. \\n7. \\n8. \\n9. \\n10. \\n", ekran);
+
+            Assert.Equal(1, WsteczPoKlatkach());
+            PhoneDevice.Click("button1");
+            PolozNagrode(10);
+            DoKoncaGry();
+            PhoneDevice.Click("btnScore");
+            Assert.Equal(1, WsteczPoKlatkach());
         }
 
         [Fact]

@@ -21,7 +21,7 @@ namespace HelpThePrincessToBeRich.Tests
             Assert.Contains("text txtInfoSound: Sound is On.", PhoneDevice.Show());
             PhoneDevice.Click("button1");
             Assert.Contains("text txtInfoSound: Sound is Off.", PhoneDevice.Show());
-            PhoneDevice.Back();
+            Assert.Equal(1, WsteczPoKlatkach());
             Assert.Empty(DzwiekiGry());
 
             PhoneDevice.Back();

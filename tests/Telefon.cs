@@ -4,6 +4,7 @@ using System.IO.IsolatedStorage;
 using System.Reflection;
 using HelpThePrincessToBeRich.Klasy;
 using Microsoft.Phone;
+using Microsoft.Phone.Controls;
 using Microsoft.Phone.Marketplace;
 using Microsoft.Xna.Framework;
 using Xunit;
@@ -70,6 +71,17 @@ namespace HelpThePrincessToBeRich.Tests
             Vector2 ksiezniczka = Pole<Ksiezniczka>(gra, "ksiezniczka").pozycjaKsiazniczki;
             var nagroda = new Nagroda { punkty = punkty, pozycjaObrazu = new Vector2(ksiezniczka.X + 10, ksiezniczka.Y - 10) };
             Pole<List<Nagroda>>(gra, "listaNagrod").Add(nagroda);
+        }
+
+        // Stays a few frames on the page, then presses the back key once: it ends on the menu;
+        // returns how many pages that opened.
+        protected static int WsteczPoKlatkach()
+        {
+            PhoneDevice.Frames(5);
+            int nawigacje = PhoneApplicationFrame.Current.Navigations;
+            PhoneDevice.Back();
+            Assert.Equal("MainPage", Strona());
+            return PhoneApplicationFrame.Current.Navigations - nawigacje;
         }
 
         // Runs frames until the game over shows Play; returns every line shown meanwhile.

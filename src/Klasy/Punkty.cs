@@ -56,9 +56,9 @@ namespace HelpThePrincessToBeRich.Klasy
             obiekDoZapisu = null;
             for (int i = 0; i < 10; i++)
             {
-                // A name containing a comma shifts every later field and makes int.Parse fail when
-                // it is read back.
-                obiekDoZapisu = obiekDoZapisu + tabName[i] + "," + tabPunkty[i] + ",";
+                // A percent sign or comma in a name is escaped (%25, %2C), so no name shifts the
+                // later fields; odczytajStringa unescapes it.
+                obiekDoZapisu = obiekDoZapisu + tabName[i]?.Replace("%", "%25").Replace(",", "%2C") + "," + tabPunkty[i] + ",";
             }
         }
 
@@ -72,7 +72,7 @@ namespace HelpThePrincessToBeRich.Klasy
             {
                 int i = 0;
 
-                string[] words = obiekDoZapisu.Split(',');
+                string[] words = Array.ConvertAll(obiekDoZapisu.Split(','), Uri.UnescapeDataString);
 
                 foreach (string word in words)
                 {

@@ -149,7 +149,7 @@ namespace Microsoft.Xna.Framework.Graphics
         }
     }
 
-    public class SpriteBatch
+    public class SpriteBatch : IDisposable
     {
         private readonly GraphicsDevice device;
 
@@ -168,6 +168,11 @@ namespace Microsoft.Xna.Framework.Graphics
         }
 
         public void End()
+        {
+        }
+
+        // Holds no device resources, so there is nothing to release.
+        public void Dispose()
         {
         }
     }
