@@ -106,7 +106,7 @@ namespace HelpThePrincessToBeRich
             smok.imgSmok3 = content.Load<Texture2D>("dragonL");
             smok.imgSmok4 = content.Load<Texture2D>("dragonP");
 
-            ogien.imgSmok1 = content.Load<Texture2D>("ogien");
+            ogien.imgOgien = content.Load<Texture2D>("ogien");
 
             smok.soundRoar = content.Load<SoundEffect>("dragon");
             sound = content.Load<SoundEffect>("krzyk");
@@ -236,7 +236,7 @@ namespace HelpThePrincessToBeRich
             }
 
             CzytanieGestow();
-            UaktualnienieIlosciPounktow();
+            UaktualnienieIlosciPunktow();
           }
 
         private void OnDraw(object sender, GameTimerEventArgs e)
@@ -323,7 +323,7 @@ namespace HelpThePrincessToBeRich
 
         private void DodanieChmur()
         {
-            bool dodajNieDodajNowaChmure = false;
+            bool nieDodawajNowejChmury = false;
 
             if (ksiezniczka.pierwszyPodskok)
             {
@@ -331,19 +331,18 @@ namespace HelpThePrincessToBeRich
                 {
                     if (ch.pozycjaObrazu.Y < 0)
                     {
-                        dodajNieDodajNowaChmure = true;
+                        nieDodawajNowejChmury = true;
                     }
                 }
             }
             else
             {
-                dodajNieDodajNowaChmure = true;
+                nieDodawajNowejChmury = true;
             }
 
-            // The variable name reads inverted: true means "do not add". Before the first jump a
-            // cloud is never added. After it, a cloud is added only when none is above the screen
-            // top.
-            if (!dodajNieDodajNowaChmure)
+            // Before the first jump a cloud is never added. After it, a cloud is added only when
+            // none is above the screen top.
+            if (!nieDodawajNowejChmury)
             {
                 Chmura ch = new Chmura();
                 listaChmur.Add(ch);
@@ -476,7 +475,7 @@ namespace HelpThePrincessToBeRich
             // after the game ends.
             listaNagrod.Clear();
         }
-        private void UaktualnienieIlosciPounktow()
+        private void UaktualnienieIlosciPunktow()
         {
             //odwołanie się do kontrolki użytkownika (np. TextBoxa) jak do zwykłej zmiennej
             txtPunkty.Text = "Points : " + punkty;

@@ -38,21 +38,21 @@ namespace HelpThePrincessToBeRich.Klasy
 
             // Value in 1..999: 1..749 (75%) gives 10 points, 750..949 (20%) gives 25, 950..999
             // (5%) gives 50.
-            int punkty = FunkcjePomocnicze.rn.Next(1, 1000);
+            int losowanie = FunkcjePomocnicze.rn.Next(1, 1000);
 
-            if(punkty < 750)
+            if(losowanie < 750)
             {
                 numerNagrody = 1;
                 this.punkty = 10;
             }
 
-            if(punkty >= 750 && punkty < 950)
+            if(losowanie >= 750 && losowanie < 950)
             {
                 numerNagrody = 2;
                 this.punkty = 25;
             }
 
-            if(punkty >= 950)
+            if(losowanie >= 950)
             {
                 numerNagrody = 3;
                 this.punkty = 50;

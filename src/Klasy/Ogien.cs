@@ -10,7 +10,7 @@ namespace HelpThePrincessToBeRich.Klasy
     /// </summary>
     public class Ogien
     {
-        public Texture2D imgSmok1;
+        public Texture2D imgOgien;
 
         public bool czyLeci;
 
@@ -82,7 +82,7 @@ namespace HelpThePrincessToBeRich.Klasy
         {
             if (czyLeci)
             {
-                sp.Draw(imgSmok1, pozycjaObrazu, Color.White);
+                sp.Draw(imgOgien, pozycjaObrazu, Color.White);
             }
         }
     }
