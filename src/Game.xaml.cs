@@ -50,7 +50,7 @@ namespace HelpThePrincessToBeRich
             
             InitializeComponent();
 
-            LayoutUpdated += MainPage_LayoutUpdated;
+            LayoutUpdated += Game_LayoutUpdated;
 
             // Get the content manager from the application
             content = (Application.Current as App).Content;
@@ -65,7 +65,7 @@ namespace HelpThePrincessToBeRich
            
         }
 
-        private void MainPage_LayoutUpdated(object sender, EventArgs e)
+        private void Game_LayoutUpdated(object sender, EventArgs e)
         {
             int width = (int)ActualWidth;
             int height = (int)ActualHeight;
@@ -130,7 +130,7 @@ namespace HelpThePrincessToBeRich
             base.OnNavigatedFrom(e);
         }
 
-        private void MainPage_BackKeyPress(object sender, System.ComponentModel.CancelEventArgs e)
+        private void Game_BackKeyPress(object sender, System.ComponentModel.CancelEventArgs e)
         {
             e.Cancel = true;
             NavigationService.Navigate(new Uri("/MainPage.xaml", UriKind.Relative));
@@ -140,8 +140,8 @@ namespace HelpThePrincessToBeRich
         {
             // Removing the handler before adding it again keeps exactly one subscription, even
             // though this runs every frame.
-            BackKeyPress -= MainPage_BackKeyPress;
-            BackKeyPress += MainPage_BackKeyPress;
+            BackKeyPress -= Game_BackKeyPress;
+            BackKeyPress += Game_BackKeyPress;
             UpdateSprite(e);
         }
 

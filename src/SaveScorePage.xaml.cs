@@ -41,7 +41,7 @@ namespace HelpThePrincessToBeRich
             txtPunkty.Text = points + "";
 
             // Respond whenever the layout has been updated.
-            LayoutUpdated += MainPage_LayoutUpdated;
+            LayoutUpdated += SaveScorePage_LayoutUpdated;
 
             // Get the content manager from the application
             content = (Application.Current as App).Content;
@@ -57,7 +57,7 @@ namespace HelpThePrincessToBeRich
         /// Recreates the UI renderer only when the page size changes or no texture exists;
         /// non-positive sizes occur before layout and are skipped.
         /// </summary>
-        private void MainPage_LayoutUpdated(object sender, System.EventArgs e)
+        private void SaveScorePage_LayoutUpdated(object sender, System.EventArgs e)
         {
             // Check to see if the texture needs to be created or recreated.  This
             // will happen on startup and any time the texture is lost due to a
@@ -101,7 +101,7 @@ namespace HelpThePrincessToBeRich
             base.OnNavigatedFrom(e);
         }
 
-        private void MainPage_BackKeyPress(object sender, System.ComponentModel.CancelEventArgs e)
+        private void SaveScorePage_BackKeyPress(object sender, System.ComponentModel.CancelEventArgs e)
         {
             e.Cancel = true;
             NavigationService.Navigate(new Uri("/MainPage.xaml", UriKind.RelativeOrAbsolute));
@@ -112,8 +112,8 @@ namespace HelpThePrincessToBeRich
         {
             // Removing the handler before adding it again keeps exactly one subscription, even
             // though this runs every frame.
-            BackKeyPress -= new EventHandler<System.ComponentModel.CancelEventArgs>(MainPage_BackKeyPress);
-            BackKeyPress += new EventHandler<System.ComponentModel.CancelEventArgs>(MainPage_BackKeyPress);
+            BackKeyPress -= new EventHandler<System.ComponentModel.CancelEventArgs>(SaveScorePage_BackKeyPress);
+            BackKeyPress += new EventHandler<System.ComponentModel.CancelEventArgs>(SaveScorePage_BackKeyPress);
 
             UpdateSprite(e);
         }

@@ -39,7 +39,7 @@ namespace HelpThePrincessToBeRich
             WypiszPunkty();
 
             // Respond whenever the layout has been updated.
-            LayoutUpdated += MainPage_LayoutUpdated;
+            LayoutUpdated += ScorePage_LayoutUpdated;
 
             // Get the content manager from the application
             content = (Application.Current as App).Content;
@@ -57,7 +57,7 @@ namespace HelpThePrincessToBeRich
         /// Rebuilds the UI renderer only when the page size changes or the texture is missing; a
         /// zero size during early layout is skipped.
         /// </summary>
-        private void MainPage_LayoutUpdated(object sender, System.EventArgs e)
+        private void ScorePage_LayoutUpdated(object sender, System.EventArgs e)
         {
             // Check to see if the texture needs to be created or recreated.  This
             // will happen on startup and any time the texture is lost due to a
@@ -123,7 +123,7 @@ namespace HelpThePrincessToBeRich
             base.OnNavigatedFrom(e);
         }
 
-        private void MainPage_BackKeyPress(object sender, System.ComponentModel.CancelEventArgs e)
+        private void ScorePage_BackKeyPress(object sender, System.ComponentModel.CancelEventArgs e)
         {
             e.Cancel = true;
             NavigationService.Navigate(new Uri("/MainPage.xaml", UriKind.RelativeOrAbsolute));
@@ -134,8 +134,8 @@ namespace HelpThePrincessToBeRich
         {
             // Removing the handler before adding it again keeps exactly one subscription, even
             // though this runs every frame.
-            BackKeyPress -= new EventHandler<System.ComponentModel.CancelEventArgs>(MainPage_BackKeyPress);
-            BackKeyPress+=new EventHandler<System.ComponentModel.CancelEventArgs>(MainPage_BackKeyPress);
+            BackKeyPress -= new EventHandler<System.ComponentModel.CancelEventArgs>(ScorePage_BackKeyPress);
+            BackKeyPress+=new EventHandler<System.ComponentModel.CancelEventArgs>(ScorePage_BackKeyPress);
 
             UpdateSprite(e);
 

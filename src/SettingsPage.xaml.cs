@@ -42,7 +42,7 @@ namespace HelpThePrincessToBeRich
             }
 
             // Respond whenever the layout has been updated.
-            LayoutUpdated += MainPage_LayoutUpdated;
+            LayoutUpdated += SettingsPage_LayoutUpdated;
 
             // Get the content manager from the application
             content = (Application.Current as App).Content;
@@ -59,7 +59,7 @@ namespace HelpThePrincessToBeRich
         /// Rebuilds the UI renderer only when no texture exists or the page size has changed; zero
         /// sizes before layout are ignored.
         /// </summary>
-        private void MainPage_LayoutUpdated(object sender, System.EventArgs e)
+        private void SettingsPage_LayoutUpdated(object sender, System.EventArgs e)
         {
             // Check to see if the texture needs to be created or recreated.  This
             // will happen on startup and any time the texture is lost due to a
@@ -104,7 +104,7 @@ namespace HelpThePrincessToBeRich
             base.OnNavigatedFrom(e);
         }
 
-        private void MainPage_BackKeyPress(object sender, System.ComponentModel.CancelEventArgs e)
+        private void SettingsPage_BackKeyPress(object sender, System.ComponentModel.CancelEventArgs e)
         {
             e.Cancel = true;
             NavigationService.Navigate(new Uri("/MainPage.xaml", UriKind.RelativeOrAbsolute));
@@ -115,8 +115,8 @@ namespace HelpThePrincessToBeRich
         {
             // Removing the handler before adding it again keeps exactly one subscription, even
             // though this runs every frame.
-            BackKeyPress -= new EventHandler<System.ComponentModel.CancelEventArgs>(MainPage_BackKeyPress);
-            BackKeyPress+=new EventHandler<System.ComponentModel.CancelEventArgs>(MainPage_BackKeyPress);
+            BackKeyPress -= new EventHandler<System.ComponentModel.CancelEventArgs>(SettingsPage_BackKeyPress);
+            BackKeyPress+=new EventHandler<System.ComponentModel.CancelEventArgs>(SettingsPage_BackKeyPress);
 
             UpdateSprite(e);
         }

@@ -30,7 +30,7 @@ namespace HelpThePrincessToBeRich
 
 
             // Event handler for getting texture from UIElementRenderer
-            this.LayoutUpdated += new EventHandler(MainPage_LayoutUpdated);
+            this.LayoutUpdated += new EventHandler(TrialPage_LayoutUpdated);
 
             // Get the content manager from the application
             content = (Application.Current as App).Content;
@@ -44,7 +44,7 @@ namespace HelpThePrincessToBeRich
         }
 
 
-        private void MainPage_LayoutUpdated(Object sender, EventArgs e)
+        private void TrialPage_LayoutUpdated(Object sender, EventArgs e)
         {
             int w = (int)ActualWidth;
             int h = (int)ActualHeight;
@@ -99,7 +99,7 @@ namespace HelpThePrincessToBeRich
 
 
         // Event handler for going back to MainPage
-        private void MainPage_BackKeyPress(object sender, System.ComponentModel.CancelEventArgs e)
+        private void TrialPage_BackKeyPress(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // This navigates forward to the menu instead of going back, so the trial page is not
             // left to the back stack.
@@ -111,8 +111,8 @@ namespace HelpThePrincessToBeRich
         private void OnUpdate(object sender, GameTimerEventArgs e)
         {
             // Event handler for back button
-            this.BackKeyPress -= new EventHandler<System.ComponentModel.CancelEventArgs>(MainPage_BackKeyPress);
-            this.BackKeyPress += new EventHandler<System.ComponentModel.CancelEventArgs>(MainPage_BackKeyPress);
+            this.BackKeyPress -= new EventHandler<System.ComponentModel.CancelEventArgs>(TrialPage_BackKeyPress);
+            this.BackKeyPress += new EventHandler<System.ComponentModel.CancelEventArgs>(TrialPage_BackKeyPress);
 
             UpdateSprite(e);
         }
